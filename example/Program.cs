@@ -1,4 +1,3 @@
-// The engine's part for one scene.
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -15,7 +14,6 @@ var music = new GameObject();
 var audio = music.AddComponent<AudioSource>();
 music.AddComponent<DontDestroyBGM>();
 var gameManager = new GameObject().AddComponent<GameManager>();
-gameManager.gameObject.AddComponent<AdsController>();
 var menu = gameManager.gameObject.AddComponent<menuController>();
 menu.panelCredit = new GameObject();
 var chas = new[] { new GameObject().AddComponent<ChaContoller>(), new GameObject().AddComponent<ChaContoller>() };
