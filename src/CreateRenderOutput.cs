@@ -32,4 +32,6 @@ public class CreateRenderOutput : MonoBehaviour
         rf.wrapMode = TextureWrapMode.Clamp;
         return rf;
     }
+
+    void OnDestroy() { DestroyObject(renderTexture); }
 }

@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// One class, so the tests use the engine's static state in turn.
 public class SceneTests
 {
     [Fact]
@@ -72,6 +71,9 @@ public class SceneTests
         menu.ShowPanel();
         Assert.True(menu.panelCredit.activeSelf);
         menu.LoadScene("Level1");
+        var copy = new GameObject(); copy.AddComponent<AudioSource>();
+        copy.AddComponent<DontDestroyBGM>(); copy.SendMessage("Start");
+        Assert.False(copy);
         Assert.True(music);
         Assert.False(menu.gameObject);
         Assert.Equal("Level1", SceneManager.loadedScene);
