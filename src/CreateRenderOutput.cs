@@ -21,11 +21,11 @@ public class CreateRenderOutput : MonoBehaviour
         RenderCam.targetTexture = renderTexture;
     }
 
-    private RenderTexture createRenderTexture(float _sclaeFactor)
+    private RenderTexture createRenderTexture(float _scaleFactor)
     {
         // Size follows the screen at creation, e.g. 1920x1080 at scale 0.5 gives 960x540; later
         // resizes are not followed.
-        RenderTexture rf = new RenderTexture(Mathf.RoundToInt(Screen.width * _sclaeFactor), Mathf.RoundToInt(Screen.height * _sclaeFactor), 24);
+        RenderTexture rf = new RenderTexture(Mathf.RoundToInt(Screen.width * _scaleFactor), Mathf.RoundToInt(Screen.height * _scaleFactor), 24);
         rf.antiAliasing = 2;
         rf.filterMode = FilterMode.Bilinear;
         rf.useMipMap = false;
